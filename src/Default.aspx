@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="VLEDashboard.Default" %>
+<asp:Label ID="wrapper" runat="server" />

@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="VLEDashboard.trust" %>
+<asp:Label ID="wrapper" runat="server" />
